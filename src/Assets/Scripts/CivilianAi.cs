@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CivilianAi : MonoBehaviour {
+
+	public static bool moveToVan;
+}
