@@ -232,10 +232,26 @@ public class MenuManager : MonoBehaviour {
 
 	public void SoundOnOff(){
 		//called when sound button is pressed from setting panel
+		if (PlayerPrefs.GetString ("SoundOn") == "True") {
+			PlayerPrefs.SetString ("SoundOn", "False");
+			SoundsLabel.text = "Sound Off";
+		} else {
+			PlayerPrefs.SetString ("SoundOn", "True");
+			SoundsLabel.text = "Sound On";
+		}
 	}
 
 	public void MusicOnOff(){
 		//called when music button is pressed from setting panel
+		if (PlayerPrefs.GetString ("MusicOn") == "True") {
+			PlayerPrefs.SetString ("MusicOn", "False");
+			MusicLabel.text = "Music Off";
+			GetComponent<AudioSource> ().mute = true;
+		} else {
+			PlayerPrefs.SetString ("MusicOn", "True");
+			MusicLabel.text = "Music On";
+			GetComponent<AudioSource> ().mute = false;
+		}
 	}
 
 	public void Store(){
