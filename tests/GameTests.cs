@@ -89,6 +89,7 @@ public class MenuTests : GameTest {
 		Player.Frame ("No");
 		Assert.True (Get ("Menu").activeSelf);
 		Assert.False (Get ("Escape").activeSelf);
+		Assert.False (Get ("MenuManager").GetComponent<AudioSource> ().mute);
 		Player.Run (new StringReader ("Escape\nYes\nPlay\n"));
 		Assert.True (Application.quit);
 		Assert.DoesNotContain ("Nativelarge_RIGHT", output.ToString ());

@@ -267,6 +267,9 @@ public class MenuManager : MonoBehaviour {
 	public void No(){
 		//function called when no button is pressed from Escape panel
 		isEscape = false;
+		if(PlayerPrefs.GetString("MusicOn")=="True"){
+			this.gameObject.GetComponent<AudioSource>().mute=false;
+		}
 	}
 
 	public void LevelOne(){
